@@ -101,9 +101,7 @@ namespace VALLABEX.TORSABEX.OAS.Business
 
             SqrObj p = (SqrObj)obj;
 
-            // The cast above never yields null because obj was already checked, so only the Id
-            // comparison decides.
-            return (p == null) ? false : (this.Id == p.Id);
+            return (this.Id == p.Id);
         }
 
         /// <summary>

@@ -101,9 +101,7 @@ namespace VALLABEX.TORSABEX.OAS.Business
 
             Toponim t = (Toponim)obj;
 
-            // t cannot be null here after the type check above, so the result rests only on the Id
-            // comparison.
-            return (t == null) ? false : (this.Id == t.Id);
+            return (this.Id == t.Id);
         }
 
         /// <summary>
